@@ -281,7 +281,7 @@ namespace DrareNo.Controllers
         /// <summary>
         /// Sliplerinin Logları Tutulur TBL_POSFIS_SLIP
         /// </summary>
-        [SwaggerOperation(Summary = "Sliplerinin Logları Tutulur TBL_ADISYON_SLIP")]
+        [SwaggerOperation(Summary = "Sliplerinin Logları Tutulur TBL_POSFIS_SLIP")]
         [HttpPost("PosFisSlipInsert")]
         public async Task<IslemSonucu> PosFisSlipInsert(int posFisId, List<string> slip)
         {

@@ -1,0 +1,10 @@
+namespace DrareNo.Entities
+{
+    /// <summary>
+    /// Adisyon kapatma isteği
+    /// </summary>
+    public class AdisyonKapatModel
+    {
+        public int AdisyonId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace DrareNo.Enums
+{
+    /// <summary>
+    /// Giriş sonucu
+    /// </summary>
+    public enum SignInResult
+    {
+        Success,
+        UserNotFound,
+        WrongPassword
+    }
+}
