@@ -2,8 +2,6 @@ namespace DrareNo.Tests
 {
     public class AdisyonTests : ApiTestTemel
     {
-        private const string A = "/api/Adisyon/";
-
         [Fact]
         public async Task Bolum_kuver_ve_masadaki_acik_adisyon_sayisi()
         {

@@ -11,6 +11,7 @@ namespace DrareNo.Tests
     /// </summary>
     public abstract class ApiTestTemel : IAsyncLifetime
     {
+        protected const string A = "/api/Adisyon/";
         protected readonly string Klasor = Directory.CreateTempSubdirectory("drareno").FullName;
         protected readonly WebApplicationFactory<Program> Uygulama;
         protected readonly HttpClient Istemci;
@@ -59,10 +60,10 @@ namespace DrareNo.Tests
         /// </summary>
         protected async Task<int> AdisyonAc(int masaId, string belgeKodu, int kuryeId, params int[] menuDetayIdleri)
         {
-            var kayit = await Post("/api/Adisyon/AdisyonEkleGuncelle",
+            var kayit = await Post(A + "AdisyonEkleGuncelle",
                 new { masaId, belgeKodu, kuryeId, detayList = menuDetayIdleri.Select(m => new { menuDetayId = m, miktar = 1 }) });
             Assert.True((bool)kayit["basarili"]);
-            return (int)(await Get($"/api/Adisyon/GetAdisyonBrowse?masaId={masaId}&belgeKodu={belgeKodu}"))["veri"]["adisyonList"][0]["id"];
+            return (int)(await Get(A + $"GetAdisyonBrowse?masaId={masaId}&belgeKodu={belgeKodu}"))["veri"]["adisyonList"][0]["id"];
         }
     }
 }

@@ -4,8 +4,6 @@ namespace DrareNo.Tests
 {
     public class HesapTests : ApiTestTemel
     {
-        private const string A = "/api/Adisyon/";
-
         [Fact]
         public async Task Odemeler_toplanir_adisyon_bir_kez_kapanir()
         {
