@@ -36,9 +36,7 @@ namespace DrareNo.Controllers
         {
             // Every action sends its service call through IslemYap from the base class, so errors
             // come back in one IslemSonucu form and not as HTTP faults.
-            var result = await IslemYap(() => _u.AdisyonServis.GetBolumList());
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetBolumList());
         }
 
         /// <summary>
@@ -47,9 +45,7 @@ namespace DrareNo.Controllers
         [HttpGet("GetMasaList")]
         public async Task<IslemSonucu<MasaResult>> GetMasaList()
         {
-            var result = await IslemYap(() => _u.AdisyonServis.GetMasaList());
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetMasaList());
         }
 
         /// <summary>
@@ -60,9 +56,7 @@ namespace DrareNo.Controllers
         {
             // The menu depends on the date and branch, so the same subeid can give different items
             // on different days.
-            var result = await IslemYap(() => _u.AdisyonServis.GetAdisyonMenuList(tarih, subeid));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetAdisyonMenuList(tarih, subeid));
         }
 
 
@@ -72,9 +66,7 @@ namespace DrareNo.Controllers
         [HttpPost("AdisyonEkleGuncelle")]
         public async Task<IslemSonucu> AdisyonEkleGuncelle(AdisyonKayitRequest param)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.AdisyonEkleGuncelle(param));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonEkleGuncelle(param));
         }
 
         /// <summary>
@@ -85,9 +77,7 @@ namespace DrareNo.Controllers
         {
             // Moves an existing order to another table. It uses the same request type as
             // AdisyonEkleGuncelle, but the service decides which fields matter.
-            var result = await IslemYap(() => _u.AdisyonServis.AdisyonMasaGuncelle(param));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonMasaGuncelle(param));
         }
 
         /// <summary>
@@ -101,9 +91,7 @@ namespace DrareNo.Controllers
         {
             // Cancels an order. iptalAciklama is the cancel note and goes to the service exactly
             // as received, including null when the client leaves it out.
-            var result = await IslemYap(() => _u.AdisyonServis.AdisyonDelete(id, iptalAciklama));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonDelete(id, iptalAciklama));
         }
 
         /// <summary>
@@ -117,9 +105,7 @@ namespace DrareNo.Controllers
         {
             // Removes the detail lines that were moved for a split order, using the id the client
             // gives. The stored procedure named in the summary does the work.
-            var result = await IslemYap(() => _u.AdisyonServis.AdisyonDetayDelete(id));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonDetayDelete(id));
         }
 
         /// <summary>
@@ -130,9 +116,7 @@ namespace DrareNo.Controllers
         [HttpPost("AdisyonYazdir")]
         public async Task<IslemSonucu> AdisyonYazdir(int adisyonId, int islemTipi, string garsonAdi)
         {
-            var m = await IslemYap(() => _u.AdisyonServis.AdisyonYazdir(adisyonId, islemTipi, garsonAdi));
-
-            return m;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonYazdir(adisyonId, islemTipi, garsonAdi));
         }
 
         /// <summary>
@@ -143,9 +127,7 @@ namespace DrareNo.Controllers
         {
             // Sets the slip-module status of one order detail line. The allowed durum values are
             // checked by the service, not here.
-            var result = await IslemYap(() => _u.AdisyonServis.AdisyonDetayDurumGuncelle(detayId, durum));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonDetayDurumGuncelle(detayId, durum));
         }
 
         /// <summary>
@@ -157,9 +139,7 @@ namespace DrareNo.Controllers
             // Clients send the last status time and order count they have seen, and the service
             // compares them to decide whether anything changed. Both values come from the query
             // string.
-            var result = await IslemYap(() => _u.AdisyonServis.MasaRefreshControl(sonDurumTarihi, sonAdisyonSayisi));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.MasaRefreshControl(sonDurumTarihi, sonAdisyonSayisi));
         }
 
 
@@ -169,9 +149,7 @@ namespace DrareNo.Controllers
         [HttpGet("GetAdisyonBrowse")]
         public async Task<IslemSonucu<AdisyonBrowseResult>> GetAdisyonBrowse(int masaId, string belgeKodu)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.GetAdisyonBrowse(masaId, belgeKodu));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetAdisyonBrowse(masaId, belgeKodu));
         }
 
         /// <summary>
@@ -180,9 +158,7 @@ namespace DrareNo.Controllers
         [HttpGet("GetAdisyon")]
         public async Task<IslemSonucu<AdisyonResponse>> GetAdisyon(int adisyonId)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.GetAdisyon(adisyonId));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetAdisyon(adisyonId));
         }
 
         /// <summary>
@@ -193,9 +169,7 @@ namespace DrareNo.Controllers
         {
             // Same lookup as GetAdisyon, but it calls the service variant that leaves out images,
             // which keeps responses small for clients that do not show pictures.
-            var result = await IslemYap(() => _u.AdisyonServis.GetAdisyonNoImage(adisyonId));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetAdisyonNoImage(adisyonId));
         }
 
         /// <summary>
@@ -206,9 +180,7 @@ namespace DrareNo.Controllers
         {
             // Returns delivery orders as a plain list filtered by kuryeId. How 0 or an unknown
             // courier is handled is up to the service.
-            var result = await IslemYap(() => _u.AdisyonServis.GetPaketServisList(kuryeId));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetPaketServisList(kuryeId));
         }
 
         #endregion Adisyon
@@ -224,9 +196,7 @@ namespace DrareNo.Controllers
             // Takes a list of payments so that one request can record a split payment. The list is
             // passed on to the service unchanged, and this action does not check it for emptiness
             // or duplicates.
-            var m = await IslemYap(() => _u.AdisyonServis.AdisyonHesapAl(odemeList));
-
-            return m;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonHesapAl(odemeList));
         }
 
         /// <summary>
@@ -235,9 +205,7 @@ namespace DrareNo.Controllers
         [HttpGet("GetAdisyonOdemeList")]
         public async Task<IslemSonucu<AdisyonOdemeResult>> GetAdisyonOdemeList(int adisyonId)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.GetAdisyonOdemeList(adisyonId));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetAdisyonOdemeList(adisyonId));
         }
 
         /// <summary>
@@ -246,9 +214,7 @@ namespace DrareNo.Controllers
         [HttpPost("AdisyonKapat")]
         public async Task<IslemSonucu> AdisyonKapat(AdisyonKapatModel param)
         {
-            var m = await IslemYap(() => _u.AdisyonServis.AdisyonKapat(param));
-
-            return m;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonKapat(param));
         }
 
 
@@ -261,9 +227,7 @@ namespace DrareNo.Controllers
             // Second close endpoint. It accepts the same AdisyonKapatModel as AdisyonKapat but
             // calls a separate service method, AdisyonKapat2, so changing one does not change the
             // other.
-            var m = await IslemYap(() => _u.AdisyonServis.AdisyonKapat2(param));
-
-            return m;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonKapat2(param));
         }
 
         /// <summary>
@@ -273,9 +237,7 @@ namespace DrareNo.Controllers
         [HttpPost("AdisyonSlip")]
         public async Task<IslemSonucu> AdisyonSlip(AdisyonSlip adisyonSlipRequest)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.AdisyonSlip(adisyonSlipRequest));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonSlip(adisyonSlipRequest));
         }
 
         /// <summary>
@@ -285,9 +247,7 @@ namespace DrareNo.Controllers
         [HttpPost("PosFisSlipInsert")]
         public async Task<IslemSonucu> PosFisSlipInsert(int posFisId, List<string> slip)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.PosFisSlipInsert(posFisId, slip));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.PosFisSlipInsert(posFisId, slip));
         }
 
         /// <summary>
@@ -296,9 +256,7 @@ namespace DrareNo.Controllers
         [HttpPost("PosFisLogInsert")]
         public async Task<IslemSonucu> PosFisLogInsert(List<PosFisLog> posFisLog)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.PosFisLogInsert(posFisLog));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.PosFisLogInsert(posFisLog));
         }
 
         #endregion Hesap Al
@@ -309,9 +267,7 @@ namespace DrareNo.Controllers
         [HttpGet("GetKuverTanim")]
         public async Task<IslemSonucu<List<KuverTanim>>> GetKuverTanim()
         {
-            var result = await IslemYap(() => _u.AdisyonServis.GetKuverTanim());
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetKuverTanim());
         }
 
         /// <summary>
@@ -320,9 +276,7 @@ namespace DrareNo.Controllers
         [HttpGet("GetMenuList")]
         public async Task<IslemSonucu<MenuResult>> GetMenuList()
         {
-            var result = await IslemYap(() => _u.AdisyonServis.GetMenuList());
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetMenuList());
         }
 
         /// <summary>
@@ -331,9 +285,7 @@ namespace DrareNo.Controllers
         [HttpGet("GetMenuDetayList")]
         public async Task<IslemSonucu<MenuResult>> GetMenuDetayList(DateTime tarih, int subeid)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.GetMenuDetayList(tarih, subeid));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetMenuDetayList(tarih, subeid));
         }
 
         /// <summary>
@@ -344,9 +296,7 @@ namespace DrareNo.Controllers
         {
             // Same query as GetMenuDetayList, but it calls the service variant that leaves out
             // images.
-            var result = await IslemYap(() => _u.AdisyonServis.GetMenuDetayListNoImage(tarih, subeid));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetMenuDetayListNoImage(tarih, subeid));
         }
 
         /// <summary>
@@ -355,9 +305,7 @@ namespace DrareNo.Controllers
         [HttpGet("GetAdisyonSlip")]
         public async Task<IslemSonucu<AdisyonSlip>> GetAdisyonSlip(int adisyonId)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.GetAdisyonSlip(adisyonId));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetAdisyonSlip(adisyonId));
         }
 
 
@@ -367,9 +315,7 @@ namespace DrareNo.Controllers
         [HttpGet("GetAdisyonIslemSayisi")]
         public async Task<IslemSonucu<AdisyonIslemSayisi>> GetAdisyonIslemSayisi(DateTime tarih, int kasano)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.GetAdisyonIslemSayisi(tarih, kasano));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetAdisyonIslemSayisi(tarih, kasano));
         }
 
 
@@ -379,9 +325,7 @@ namespace DrareNo.Controllers
         [HttpGet("GetAdisyonIslemList")]
         public async Task<IslemSonucu<List<AdisyonIslem>>> GetAdisyonIslemList(int masaId, string kasiyerKodu)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.GetAdisyonIslemList(masaId, kasiyerKodu));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetAdisyonIslemList(masaId, kasiyerKodu));
         }
 
 
@@ -391,9 +335,7 @@ namespace DrareNo.Controllers
         [HttpPost("AdisyonIslemInsertUpdate")]
         public async Task<IslemSonucu> AdisyonIslemInsertUpdate(AdisyonIslem param)
         {
-            var result = await IslemYap(() => _u.AdisyonServis.AdisyonIslemInsertUpdate(param));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonIslemInsertUpdate(param));
         }
 
 
@@ -405,9 +347,7 @@ namespace DrareNo.Controllers
         {
             // Deletes the operation record for a table and cashier. It does not take an operation
             // id.
-            var result = await IslemYap(() => _u.AdisyonServis.AdisyonIslemDelete(masaId, kasiyerKodu));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.AdisyonIslemDelete(masaId, kasiyerKodu));
         }
 
         /// <summary>
@@ -419,9 +359,7 @@ namespace DrareNo.Controllers
             // Gets the split-payment breakdown for one order against the amount being paid now.
             // odemeTutari is a double, so the client's amount reaches the service as binary
             // floating point and not as a decimal.
-            var result = await IslemYap(() => _u.AdisyonServis.GetAdisyonParcaliOdemeDetayList(adisyonId, odemeTutari));
-
-            return result;
+            return await IslemYap(() => _u.AdisyonServis.GetAdisyonParcaliOdemeDetayList(adisyonId, odemeTutari));
         }
     }
 }

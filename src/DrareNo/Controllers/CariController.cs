@@ -35,9 +35,7 @@ namespace DrareNo.Controllers
         {
             // The service decides how cariId and cariKodu filter the list, including when one or
             // both are left empty.
-            var m = await IslemYap(() => _u.CariServis.GetCariList(cariId, cariKodu));
-
-            return m;
+            return await IslemYap(() => _u.CariServis.GetCariList(cariId, cariKodu));
         }
 
 
@@ -50,9 +48,7 @@ namespace DrareNo.Controllers
             // Saves customer, tax and address data in one call. All fields arrive as separate
             // query parameters and are passed in the same order. cariId and adresId decide whether
             // the service inserts or updates.
-            var m = await IslemYap(() => _u.CariServis.CariKaydet(cariId, fiyatTipId, cariKodu, cariAdi, vergiDairesi, vergiNo, eposta, adresId, adres, il, ilce, telefon));
-
-            return m;
+            return await IslemYap(() => _u.CariServis.CariKaydet(cariId, fiyatTipId, cariKodu, cariAdi, vergiDairesi, vergiNo, eposta, adresId, adres, il, ilce, telefon));
         }
 
 
